@@ -1,4 +1,5 @@
 using System;
+using ValueStructure = LightningDB.MDBValue;
 
 namespace LightningDB.Native
 {

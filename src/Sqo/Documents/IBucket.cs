@@ -1,0 +1,6 @@
+namespace Sqo.Documents
+{
+    public interface IBucket
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Sqo
+{
+    public class Query
+    {
+    }
+}
